@@ -11,17 +11,15 @@ namespace MusicMantra
             {
                 string FileURl = "";
                 var configContents = File.ReadAllText(path);
-                // Splitting on '\n' alone leaves a trailing '\r' on CRLF files, so the returned
-                // link may end with it.
-                var entries = configContents.Split('\n');
+                var entries = configContents.Split('\r', '\n');
                 foreach (var entry in entries)
                 {
                     // When several File entries exist, the last one wins; e.g. File1 then File2
                     // returns File2's link.
                     if (entry.StartsWith("File"))
                     {
-                        // A link containing '=' is cut at the first one after the key.
-                        var values = entry.Split('=');
+                        // Only the first '=' ends the key, so a link may hold '=' too.
+                        var values = entry.Split(new[] { '=' }, 2);
                         FileURl = values[1];
                     }
                 }

@@ -37,6 +37,16 @@ namespace MusicMantra.Tests
         }
 
         [Fact]
+        public void PlsManager_GetStreamPath_ReadsTheWholeLastLink()
+        {
+            string path = Path.Combine(Directory.CreateTempSubdirectory().FullName, "Station.pls");
+            File.WriteAllText(path, "[playlist]\r\nFile1=http://a.example/x\r\nFile2=http://b.example/y?sid=2&t=3\r\nVersion=2\r\n");
+
+            Assert.Equal("http://b.example/y?sid=2&t=3", PlsManager.GetStreamPath(path));
+            Assert.Equal("", PlsManager.GetStreamPath(path + ".missing"));
+        }
+
+        [Fact]
         public void GlobalClass_CheckConnection_FollowsTheProxyOn127001()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
