@@ -9,7 +9,7 @@ namespace MusicMantra
         {
             try
             {
-                string FileURl = "";
+                string fileUrl = "";
                 var configContents = File.ReadAllText(path);
                 var entries = configContents.Split('\r', '\n');
                 foreach (var entry in entries)
@@ -20,10 +20,10 @@ namespace MusicMantra
                     {
                         // Only the first '=' ends the key, so a link may hold '=' too.
                         var values = entry.Split(new[] { '=' }, 2);
-                        FileURl = values[1];
+                        fileUrl = values[1];
                     }
                 }
-                return FileURl;
+                return fileUrl;
             }
             catch (Exception)
             {
